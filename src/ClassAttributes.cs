@@ -65,7 +65,7 @@ namespace EditMyBlocks
         {
             get
             {
-                return Toolbox.ToolboxItemSettings.Image;
+                return Toolbox.ToolboxItemSettings.Image ?? "";
             }
             set
             {

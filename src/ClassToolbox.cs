@@ -115,7 +115,7 @@ namespace EditMyBlocks
                 StringBuilder sb = new StringBuilder();
                 foreach(var p in Properties)
                 {
-                    if(p.CatalogName == CatalogNameEnum.Parameters || 
+                    if(p.CatalogName == CatalogNameEnum.MainProperties || 
                        p.CatalogName == CatalogNameEnum.CustomProperties ||
                        p.CatalogName == CatalogNameEnum.Required)
                     {

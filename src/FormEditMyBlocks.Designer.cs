@@ -59,6 +59,7 @@ namespace EditMyBlocks
 			this.toolToolboxItem_copy = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolToolboxItem_paste = new System.Windows.Forms.ToolStripButton();
+			this.toolToolboxItem_export = new System.Windows.Forms.ToolStripButton();
 			this.toolToolboxItem_down = new System.Windows.Forms.ToolStripButton();
 			this.toolToolboxItem_up = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -274,6 +275,7 @@ namespace EditMyBlocks
             this.toolToolboxItem_copy,
             this.toolStripSeparator12,
             this.toolToolboxItem_paste,
+            this.toolToolboxItem_export,
             this.toolToolboxItem_down,
             this.toolToolboxItem_up,
             this.toolStripSeparator3});
@@ -326,6 +328,14 @@ namespace EditMyBlocks
 			resources.ApplyResources(this.toolToolboxItem_paste, "toolToolboxItem_paste");
 			this.toolToolboxItem_paste.Name = "toolToolboxItem_paste";
 			this.toolToolboxItem_paste.Click += new System.EventHandler(this.toolToolboxItem_paste_Click);
+			// 
+			// toolToolboxItem_export
+			// 
+			this.toolToolboxItem_export.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.toolToolboxItem_export.Image = global::EditMyBlocks.Properties.Resources.Export;
+			resources.ApplyResources(this.toolToolboxItem_export, "toolToolboxItem_export");
+			this.toolToolboxItem_export.Name = "toolToolboxItem_export";
+			this.toolToolboxItem_export.Click += new System.EventHandler(this.toolToolboxItem_export_Click);
 			// 
 			// toolToolboxItem_down
 			// 
@@ -677,6 +687,7 @@ namespace EditMyBlocks
         private System.Windows.Forms.ToolStripButton toolToolboxItem_copy;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
         private System.Windows.Forms.ToolStripButton toolToolboxItem_paste;
+        private System.Windows.Forms.ToolStripButton toolToolboxItem_export;
         private System.Windows.Forms.ToolStripButton toolToolboxItem_down;
         private System.Windows.Forms.ToolStripButton toolToolboxItem_up;
         private RefreshingListBox listToolbox;

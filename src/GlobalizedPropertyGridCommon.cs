@@ -158,4 +158,47 @@ namespace EditMyBlocks
             set { resourceTable = value; }
         }
     }
+
+    /// <summary>
+    /// Base of the objects shown in a property grid: it lists its own browsable properties, each
+    /// wrapped in a GlobalizedPropertyDescriptor, so labels and descriptions come from resources.
+    /// </summary>
+    public class GlobalizedObject : ICustomTypeDescriptor
+    {
+        public String GetClassName()
+        { return TypeDescriptor.GetClassName(this, true); }
+        public AttributeCollection GetAttributes()
+        { return TypeDescriptor.GetAttributes(this, true); }
+        public String GetComponentName()
+        { return TypeDescriptor.GetComponentName(this, true); }
+        public TypeConverter GetConverter()
+        { return TypeDescriptor.GetConverter(this, true); }
+        public EventDescriptor GetDefaultEvent()
+        { return TypeDescriptor.GetDefaultEvent(this, true); }
+        public PropertyDescriptor GetDefaultProperty()
+        { return TypeDescriptor.GetDefaultProperty(this, true); }
+        public object GetEditor(Type editorBaseType)
+        { return TypeDescriptor.GetEditor(this, editorBaseType, true); }
+        public EventDescriptorCollection GetEvents(Attribute[] attributes)
+        { return TypeDescriptor.GetEvents(this, attributes, true); }
+        public EventDescriptorCollection GetEvents()
+        { return TypeDescriptor.GetEvents(this, true); }
+        public object GetPropertyOwner(PropertyDescriptor pd)
+        { return this; }
+
+        public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            PropertyDescriptorCollection globalizedProps = new PropertyDescriptorCollection(null);
+            foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(this, attributes, true))
+            {
+                if (pd.IsBrowsable) globalizedProps.Add(new GlobalizedPropertyDescriptor(pd));
+            }
+            return globalizedProps;
+        }
+
+        public PropertyDescriptorCollection GetProperties()
+        {
+            return GetProperties(null);
+        }
+    }
 }

@@ -36,6 +36,13 @@ namespace EditMyBlocks
         {
             get { return (ClassProperty)base.List[index]; }
         }
+        /// <summary>
+        /// Typed, so a foreach over the collection gives ClassProperty items.
+        /// </summary>
+        public new IEnumerator<ClassProperty> GetEnumerator()
+        {
+            foreach (ClassProperty cp in base.List) yield return cp;
+        }
 
         //ICustomTypeDescriptor-related
         public String GetClassName()
@@ -99,6 +106,91 @@ namespace EditMyBlocks
             }
             // return the property descriptor collection
             return pds;
+        }
+    }
+
+    /// <summary>
+    /// One grid row of a PropertiesCollection: the item at a position, shown under its Name.
+    /// </summary>
+    public class PropertiesCollectionPropertyDescriptor : PropertyDescriptor
+    {
+        private PropertiesCollection collection = null;
+        private int index = -1;
+
+        public PropertiesCollectionPropertyDescriptor(PropertiesCollection coll, int idx) :
+            base("#" + idx.ToString(), null)
+        {
+            collection = coll;
+            index = idx;
+        }
+
+        public override AttributeCollection Attributes
+        {
+            get { return new AttributeCollection(null); }
+        }
+
+        public override bool CanResetValue(object component)
+        {
+            return false;
+        }
+
+        public override Type ComponentType
+        {
+            get { return collection.GetType(); }
+        }
+
+        public override string DisplayName
+        {
+            get { return collection[index].Name; }
+        }
+
+        public override string Description
+        {
+            get { return collection[index].Tooltip; }
+        }
+
+        public override object GetValue(object component)
+        {
+            return collection[index];
+        }
+
+        public override bool IsReadOnly
+        {
+            get { return false; }
+        }
+
+        public override Type PropertyType
+        {
+            get { return collection[index].GetType(); }
+        }
+
+        public override void ResetValue(object component)
+        {
+        }
+
+        public override bool ShouldSerializeValue(object component)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The row holds the item itself; only its fields are edited.
+        /// </summary>
+        public override void SetValue(object component, object value)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Shows the collection without its type name and expands it into its items.
+    /// </summary>
+    internal class PropertiesCollectionConverter : ExpandableObjectConverter
+    {
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destType)
+        {
+            if (destType == typeof(string) && value is PropertiesCollection)
+                return "";
+            return base.ConvertTo(context, culture, value, destType);
         }
     }
 }
