@@ -1,7 +1,8 @@
 // Stand-in for FastColoredTextBoxNS.FastColoredTextBox, the code editor control, which no package
-// registry serves here. It is a RichTextBox with the members the editor uses; editing and undo are
-// the RichTextBox's own, and there is no highlighting.
+// registry serves here. It is a RichTextBox with the members the editor uses and no highlighting.
+// Undo and redo keep the texts before each change, since Mono's RichTextBox undo loses text.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -44,6 +45,9 @@ namespace FastColoredTextBoxNS
     public class FastColoredTextBox : RichTextBox, ISupportInitialize
     {
         private string lastText = "";
+        private readonly Stack<string> undoTexts = new Stack<string>();
+        private readonly Stack<string> redoTexts = new Stack<string>();
+        private bool restoring = false;
 
         public FastColoredTextBox()
         {
@@ -72,8 +76,8 @@ namespace FastColoredTextBoxNS
         public bool VirtualSpace { get; set; }
         public int Zoom { get; set; }
 
-        public bool UndoEnabled => CanUndo;
-        public bool RedoEnabled => CanRedo;
+        public bool UndoEnabled => undoTexts.Count > 0;
+        public bool RedoEnabled => redoTexts.Count > 0;
 
         public void BeginInit()
         {
@@ -81,6 +85,41 @@ namespace FastColoredTextBoxNS
 
         public void EndInit()
         {
+        }
+
+        public new void ClearUndo()
+        {
+            undoTexts.Clear();
+            redoTexts.Clear();
+        }
+
+        public new void Undo()
+        {
+            if (undoTexts.Count == 0) return;
+            redoTexts.Push(lastText);
+            Restore(undoTexts.Pop());
+        }
+
+        public new void Redo()
+        {
+            if (redoTexts.Count == 0) return;
+            undoTexts.Push(lastText);
+            Restore(redoTexts.Pop());
+        }
+
+        private void Restore(string text)
+        {
+            restoring = true;
+            Text = text;
+            restoring = false;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Control | Keys.Z)) Undo();
+            else if (keyData == (Keys.Control | Keys.Y)) Redo();
+            else return base.ProcessCmdKey(ref msg, keyData);
+            return true;
         }
 
         /// <summary>
@@ -107,6 +146,13 @@ namespace FastColoredTextBoxNS
                 && text[text.Length - 1 - end] == lastText[lastText.Length - 1 - end])
                 end++;
             int length = Math.Max(text.Length, lastText.Length) - start - end;
+            if (restoring)
+                SelectionStart = start;
+            else
+            {
+                undoTexts.Push(lastText);
+                redoTexts.Clear();
+            }
             lastText = text;
             TextChanged?.Invoke(this, new TextChangedEventArgs(new Range(length)));
         }

@@ -55,6 +55,9 @@ namespace EditMyBlocks.Tests
             ClassData data = new ClassData();
             ClassCategory category = LibraryTests.NewLibrary(data, 2);
             category.GetToolbox().Last().ToolboxItemSettings.InternalName = "RobotBlock_Start";
+            ClassToolbox first = category.GetToolbox().First();
+            first.AddProperty();
+            first.Properties[0].Name = "Speed";
             data.SaveFile(Path.Combine(library.Dir, "lib.xml"));
             return library.Start("lib.xml");
         }
@@ -190,6 +193,41 @@ namespace EditMyBlocks.Tests
             }
             finally
             {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Code_InsertsAPropertyAndUndoesAndRedoesIt()
+        {
+            FormEditMyBlocks form = Show(StartWithLibrary());
+            try
+            {
+                FastColoredTextBoxNS.FastColoredTextBox code = Field<FastColoredTextBoxNS.FastColoredTextBox>(form, "editCode");
+                ToolStripDropDownButton addProperty = Field<ToolStripDropDownButton>(form, "toolCode_addproperty");
+                ToolStripButton undo = Field<ToolStripButton>(form, "toolCode_undo");
+                ToolStripButton redo = Field<ToolStripButton>(form, "toolCode_redo");
+                string before = code.Text;
+                code.SelectionStart = 1;
+
+                Click(form, "toolCode_addproperty_DropDownOpening");
+                ToolStripItem speed = addProperty.DropDownItems.Cast<ToolStripItem>().Single();
+                form.GetType().GetMethod("toolCode_addproperty_DropDownItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new ToolStripItemClickedEventArgs(speed) });
+
+                Assert.Equal(before.Insert(1, "$Speed"), code.Text);
+                Assert.True(form.IsChanged);
+                Assert.True(undo.Enabled);
+                Click(form, "toolCode_undo_Click");
+                Assert.Equal(before, code.Text);
+                Assert.False(undo.Enabled);
+                Assert.True(redo.Enabled);
+                Click(form, "toolCode_redo_Click");
+                Assert.Equal(before.Insert(1, "$Speed"), code.Text);
+            }
+            finally
+            {
+                form.IsChanged = false;
                 form.Close();
             }
         }
