@@ -148,7 +148,7 @@ namespace FastColoredTextBoxNS
             int length = Math.Max(text.Length, lastText.Length) - start - end;
             if (restoring)
                 SelectionStart = start;
-            else
+            else if (length > 0)
             {
                 undoTexts.Push(lastText);
                 redoTexts.Clear();
