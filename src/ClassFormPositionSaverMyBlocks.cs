@@ -67,8 +67,10 @@ namespace EditMyBlocks
 
         internal void Save()
         {
-            ThisForm.Program.cSetting.SetPoint("Form_" + ThisForm.Name + "_Location", ThisForm.Location);
-            ThisForm.Program.cSetting.SetSize("Form_" + ThisForm.Name + "_Size", ThisForm.Size);
+            // A minimized window keeps its restored bounds, not those of its minimized frame.
+            Rectangle bounds = ThisForm.WindowState == FormWindowState.Minimized ? ThisForm.RestoreBounds : ThisForm.Bounds;
+            ThisForm.Program.cSetting.SetPoint("Form_" + ThisForm.Name + "_Location", bounds.Location);
+            ThisForm.Program.cSetting.SetSize("Form_" + ThisForm.Name + "_Size", bounds.Size);
             ThisForm.Program.cSetting.SetBoolean("Form_" + ThisForm.Name + "_Maximized", ThisForm.WindowState == FormWindowState.Maximized);
             // Settings are written to disk on every close.
             ThisForm.Program.cSetting.SaveSetting();

@@ -152,18 +152,18 @@ namespace EditMyBlocks
 
 		internal static float ToFloat(string value)
 		{
-			// Dots become commas before parsing with the current culture, so the result depends on
-			// that culture's decimal and group separators.
-			value = value.Replace('.', ',');
+			// Commas become dots before parsing with the invariant culture, so either one is read
+			// as the decimal separator whatever the current culture.
+			value = value.Replace(',', '.');
 			float result = 0;
-			return float.TryParse(value.ToString(), out result) ? result : 0;
+			return float.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
 		}
 
 		internal static double ToDouble(string value)
 		{
-			value = value.Replace('.', ',');
+			value = value.Replace(',', '.');
 			double result = 0;
-			return double.TryParse(value.ToString(), out result) ? result : 0;
+			return double.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
 		}
 
 		/// <summary>
@@ -288,7 +288,7 @@ namespace EditMyBlocks
 		}
 
 		/// <summary>
-		/// Unlike ToFloat, dots are not turned into commas here.
+		/// Unlike ToFloat, this parses with the current culture and leaves commas as they are.
 		/// </summary>
 		internal static float ToSingle(string value)
 		{
@@ -313,8 +313,9 @@ namespace EditMyBlocks
 			gfxPath.AddArc(Bounds.X, Bounds.Y + Bounds.Height - CornerRadius, CornerRadius, CornerRadius, 90, 90);
 			// The path adds the straight edges between the four arcs when it closes them.
 			gfxPath.CloseAllFigures();
-			gfx.FillPath(new SolidBrush(FillColor), gfxPath);
+			using (SolidBrush brush = new SolidBrush(FillColor)) gfx.FillPath(brush, gfxPath);
 			gfx.DrawPath(DrawPen, gfxPath);
+			gfxPath.Dispose();
 		}
 
 		internal static string CutText(Font font, string text, int tempwidth)
@@ -327,9 +328,10 @@ namespace EditMyBlocks
 
 			for (int i = 0; i < textarray.Length; i++)
 			{
-				// A word that does not fit starts a new line. A word wider than the limit is still
-				// kept whole.
-				if (TextRenderer.MeasureText(temptext + " " + textarray[i], font).Width < tempwidth)
+				// A word that does not fit on the last line, measured alone, starts a new line. A
+				// word wider than the limit is still kept whole.
+				string line = temptext.Substring(temptext.LastIndexOf('\n') + 1);
+				if (TextRenderer.MeasureText(line + " " + textarray[i], font).Width < tempwidth)
 				{
 					if (temptext.Length > 0) temptext += " ";
 					temptext += textarray[i];
@@ -582,8 +584,8 @@ namespace EditMyBlocks
 		{
 			float diff1 = x2 - x1;
 			float diff2 = x - x1;
-			// The range counts as empty when it rounds to zero, so a width of 0.4 also returns y1.
-			if (Math.Round(diff1) == 0) return y1;
+			// A zero-width range returns y1 to avoid division by zero.
+			if (diff1 == 0) return y1;
 
 			float result = (y2 - y1) * (diff2 / diff1);
 			result += y1;
@@ -723,8 +725,8 @@ namespace EditMyBlocks
 			// Process names carry no extension, so "tool.exe" is looked up as "tool".
 			var name = Path.GetFileNameWithoutExtension(filename);
 			// Blocks the calling thread until no process with this name remains, sending WM_CLOSE
-			// to each main window every 200 ms.
-			while (Process.GetProcessesByName(name).Length > 0)
+			// to each main window every 200 ms, and gives up after 10 seconds.
+			for (int wait = 0; wait < 50 && Process.GetProcessesByName(name).Length > 0; wait++)
 			{
 				var listprocess = Process.GetProcessesByName(name);
 				for (int i = 0; i < listprocess.Length; i++)
@@ -788,10 +790,8 @@ namespace EditMyBlocks
 				{
 					var b = Convert.FromBase64String(data.Substring("data:".Length));
 
-					using (var ms = new MemoryStream(b))
-					{
-						return Image.FromStream(ms);
-					}
+					// The stream stays open, since GDI+ reads it for as long as the image lives.
+					return Image.FromStream(new MemoryStream(b));
 
 				}
 				else

@@ -268,11 +268,11 @@ namespace EditMyBlocks
             if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property == null)
                 ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property = new List<XAML.Property>();
 
+            // The cache is built before the new property joins the list, so it keeps the others.
+            GetProperties();
+
             XAML.Property collection = new XAML.Property(); // создаём свойство
             ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(collection); // добавляем to collection
-
-            if(Properties == null)
-                Properties = new PropertiesCollection();
 
             ClassProperty ncoll = new ClassProperty
             {
@@ -294,10 +294,17 @@ namespace EditMyBlocks
 
         internal void AddProperty(ClassProperty property)
         {
-            ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(property.Property);
-            if(Properties == null)
-                Properties = new PropertiesCollection();
+            if(ToolboxItemSettings.ToolboxItemSettingsProperties == null)
+                ToolboxItemSettings.ToolboxItemSettingsProperties = new XAML.ToolboxItemSettingsProperties();
 
+            if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection == null)
+                ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection = new XAML.PropertiesCollection();
+
+            if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property == null)
+                ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property = new List<XAML.Property>();
+
+            GetProperties();
+            ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(property.Property);
             Properties.Add(property);
         }
 

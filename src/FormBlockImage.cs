@@ -29,7 +29,9 @@ namespace EditMyBlocks
             // an error.
             try
             {
+                Image previous = pictureBox.BackgroundImage;
                 pictureBox.BackgroundImage = ClassSystem.ToImage(Value);
+                previous?.Dispose();
             }
             catch
             {

@@ -505,6 +505,8 @@ namespace EditMyBlocks
 			CurrentCategory.Swap(Index, Index - 1);
 			FillListToolbox();
 			listToolbox.SelectedIndex = Index - 1;
+
+			IsChanged = true;
 		}
 		//-------------------------------------------------------------------------
 		private void toolToolboxItem_down_Click(object sender, EventArgs e)
@@ -518,6 +520,8 @@ namespace EditMyBlocks
 			CurrentCategory.Swap(Index, Index + 1);
 			FillListToolbox();
 			listToolbox.SelectedIndex = Index + 1;
+
+			IsChanged = true;
 		}
 		//-------------------------------------------------------------------------------------------------
 		private void toolProperties_copy_Click(object sender, EventArgs e)
@@ -578,6 +582,8 @@ namespace EditMyBlocks
 			propertyProperties.ExpandAllGridItems();
 
 			Expressions.SelectGridItem(propertyProperties, Property);
+
+			IsChanged = true;
 		}
 		//-------------------------------------------------------------------------------------------------
 		private void toolProperties_down_Click(object sender, EventArgs e)
@@ -598,6 +604,8 @@ namespace EditMyBlocks
 			propertyProperties.ExpandAllGridItems();
 
 			Expressions.SelectGridItem(propertyProperties, Property);
+
+			IsChanged = true;
 		}
 		//-------------------------------------------------------------------------------------------------
 		private bool TextChangedBlock = false;
@@ -611,6 +619,9 @@ namespace EditMyBlocks
 			if (e.ChangedRange.Length == 0) return;
 
 			IsChanged = true;
+			// The block keeps each edit at once, so selecting another block loses none.
+			ClassToolbox CurrentToolbox = listToolbox.SelectedItem as ClassToolbox;
+			if (CurrentToolbox != null) CurrentToolbox.CodeZone = editCode.Text;
 
 			toolCode_undo.Enabled = editCode.UndoEnabled;
 			toolCode_redo.Enabled = editCode.RedoEnabled;
@@ -688,6 +699,8 @@ namespace EditMyBlocks
 
 				Program.cData.Clear();
 				FillListToolbox();
+
+				IsChanged = true;
 			}
 			catch
 			{
@@ -718,6 +731,8 @@ namespace EditMyBlocks
 				// Whatever file was opened, the next Save writes to the library file.
 				Program.cData.FileName = Program.FileMyBlocks;
 				FillListToolbox();
+
+				IsChanged = true;
 			}
 			catch
 			{
@@ -733,6 +748,8 @@ namespace EditMyBlocks
 
 				Program.cData.AppendFile(openFileDialog.FileName);
 				FillListToolbox();
+
+				IsChanged = true;
 			}
 			catch
 			{

@@ -141,6 +141,37 @@ namespace EditMyBlocks.Tests
         }
 
         [Fact]
+        public void MoveBlockAndProperty_MarkTheLibraryChanged()
+        {
+            ClassMain main = StartWithLibrary();
+            ClassData data = new ClassData();
+            data.LoadFile(main.FileMyBlocks);
+            ClassToolbox block = data.GetCategory().GetToolbox().First();
+            block.AddProperty();
+            block.Properties[1].Name = "Mode";
+            data.SaveFile();
+            FormEditMyBlocks form = Show(main);
+            try
+            {
+                PropertyGrid properties = Field<PropertyGrid>(form, "propertyProperties");
+                Expressions.SelectGridItem(properties, ((PropertiesCollection)properties.SelectedObject)[0]);
+                Click(form, "toolProperties_down_Click");
+                Assert.Equal(new[] { "Mode", "Speed" }, ((ClassToolbox)Field<ListBox>(form, "listToolbox").SelectedItem).GetProperties().Cast<ClassProperty>().Select(p => p.Name));
+                Assert.True(form.IsChanged);
+
+                form.IsChanged = false;
+                Click(form, "toolToolboxItem_down_Click");
+                Assert.Equal(1, Field<ListBox>(form, "listToolbox").SelectedIndex);
+                Assert.True(form.IsChanged);
+            }
+            finally
+            {
+                form.IsChanged = false;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Paste_AddsTheCopiedBlockAsANewVersion()
         {
             FormEditMyBlocks form = Show(StartWithLibrary());
@@ -223,6 +254,11 @@ namespace EditMyBlocks.Tests
                 Assert.False(undo.Enabled);
                 Assert.True(redo.Enabled);
                 Click(form, "toolCode_redo_Click");
+                Assert.Equal(before.Insert(1, "$Speed"), code.Text);
+
+                ListBox list = Field<ListBox>(form, "listToolbox");
+                list.SelectedIndex = 1;
+                list.SelectedIndex = 0;
                 Assert.Equal(before.Insert(1, "$Speed"), code.Text);
             }
             finally

@@ -222,6 +222,15 @@ namespace EditMyBlocks.Tests
             Assert.Null(block.AddPastedProperty(ClassProperty.Deserialize(text)));
             Assert.Null(block.AddPastedProperty(ClassProperty.Deserialize(text)));
             Assert.Equal(new[] { "Speed", "Speed_2", "Speed_3" }, block.GetProperties().Cast<ClassProperty>().Select(p => p.Name));
+
+            block.PropertyDown(block.GetProperties()[0]);
+            Assert.Null(block.AddPastedProperty(ClassProperty.Deserialize(text)));
+            Assert.Equal(new[] { "Speed_2", "Speed", "Speed_3", "Speed_4" }, block.GetProperties().Cast<ClassProperty>().Select(p => p.Name));
+
+            // A block read from a file with no properties section.
+            ClassToolbox bare = new ClassToolbox { ToolboxItemSettings = new XAML.ToolboxItemSettings() };
+            Assert.Null(bare.AddPastedProperty(ClassProperty.Deserialize(text)));
+            Assert.Equal("Speed", bare.ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Single().Name);
         }
 
         [Fact]
@@ -241,6 +250,11 @@ namespace EditMyBlocks.Tests
             block.DeleteProperty(block.GetProperties()[0]);
             Assert.Equal(new[] { "A" }, block.GetProperties().Cast<ClassProperty>().Select(p => p.Name));
             Assert.Equal(5, block.ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Count);
+
+            block.AddProperty();
+            block.PropertyDown(block.GetProperties()[0]);
+            block.AddProperty();
+            Assert.Equal(new[] { "", "A", "" }, block.GetProperties().Cast<ClassProperty>().Select(p => p.Name));
         }
 
         [Fact]
