@@ -100,9 +100,9 @@ namespace EditMyBlocks
             itemsettings.ToolboxItemSettingsConnectorsSettings = new XAML.ToolboxItemSettingsConnectorsSettings();
             itemsettings.ToolboxItemSettingsConnectorsSettings.ConnectorsSettingsCollection = new XAML.ConnectorsSettingsCollection();
             itemsettings.ToolboxItemSettingsConnectorsSettings.ConnectorsSettingsCollection.ConnectorSettings = new List<XAML.ConnectorSettings>();
-            // AddFiveConnection expects the connector list to exist, which is why it is created
+            // AddFourConnections expects the connector list to exist, which is why it is created
             // just above.
-            tb.AddFiveConnection();
+            tb.AddFourConnections();
 
             itemsettings.ToolboxItemSettingsProperties = new XAML.ToolboxItemSettingsProperties();
             itemsettings.ToolboxItemSettingsProperties.PropertiesCollection = new XAML.PropertiesCollection();

@@ -466,10 +466,9 @@ namespace EditMyBlocks
         }
 
         /// <summary>
-        /// Adds four connectors despite the name: top input, right error output, left input and
-        /// bottom next output.
+        /// Adds four connectors: top input, right error output, left input and bottom next output.
         /// </summary>
-        public void AddFiveConnection()
+        public void AddFourConnections()
         {
             var c = AddConnector();
             c.Name = "Input";
