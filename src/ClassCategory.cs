@@ -130,7 +130,7 @@ namespace EditMyBlocks
                 toolboxitemsettings.ToolboxItemSettingsProperties.PropertiesCollection.Property = new List<XAML.Property>();
 
             XAML.Property property = new XAML.Property(); // создаём свойство
-            toolboxitemsettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(property); // добавляем to collection
+            toolboxitemsettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(property); // добавляем в коллекцию
             return property;
         }
 

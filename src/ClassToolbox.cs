@@ -241,12 +241,12 @@ namespace EditMyBlocks
 
             try
             {
-                foreach(var collection in ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property)
+                foreach(var propsett in ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property)
                 {
-                    if(collection.CatalogName == "Error processing") // не отображаем эти настройки
+                    if(propsett.CatalogName == "Error processing") // не отображаем эти настройки
                         continue;
 
-                    Properties.Add(new ClassProperty { Property = collection });
+                    Properties.Add(new ClassProperty { Property = propsett });
                 }
             }
             catch { }
@@ -271,15 +271,15 @@ namespace EditMyBlocks
             // The cache is built before the new property joins the list, so it keeps the others.
             GetProperties();
 
-            XAML.Property collection = new XAML.Property(); // создаём свойство
-            ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(collection); // добавляем to collection
+            XAML.Property propsett = new XAML.Property(); // создаём свойство
+            ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(propsett); // добавляем в коллекцию
 
-            ClassProperty ncoll = new ClassProperty
+            ClassProperty nprop = new ClassProperty
             {
-                Property = collection
+                Property = propsett
             };
-            ncoll.Initialize();
-            Properties.Add(ncoll);
+            nprop.Initialize();
+            Properties.Add(nprop);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace EditMyBlocks
                 ToolboxItemSettings.ToolboxItemSettingsConnectorsSettings.ConnectorsSettingsCollection.ConnectorSettings = new List<XAML.ConnectorSettings>();
 
             XAML.ConnectorSettings connsett = new XAML.ConnectorSettings(); // создаём коннектор
-            ToolboxItemSettings.ToolboxItemSettingsConnectorsSettings.ConnectorsSettingsCollection.ConnectorSettings.Add(connsett); // добавляем to collection
+            ToolboxItemSettings.ToolboxItemSettingsConnectorsSettings.ConnectorsSettingsCollection.ConnectorSettings.Add(connsett); // добавляем в коллекцию
 
             ClassConnector nconn = new ClassConnector
             {
@@ -402,8 +402,7 @@ namespace EditMyBlocks
 
             try
             {
-                var tb = Serializer.Deserialize<ClassToolbox>(data);
-                return tb;
+                return Serializer.Deserialize<ClassToolbox>(data);
             }
             catch
             {
