@@ -9,9 +9,8 @@ namespace EditMyBlocks
             // Only conversion to text is replaced, showing the Name. Everything else, including
             // expansion, stays with the base converter.
             if (destType == typeof(string)
-            && value is ClassProperty)
+            && value is ClassProperty cp)
             {
-                ClassProperty cp = (ClassProperty)value;
                 return cp.ToString();
             }
             return base.ConvertTo(context, culture, value, destType);

@@ -66,7 +66,7 @@ namespace EditMyBlocks
 			if (value.ToLower() == "true") value = "1";
 			value = HexToDec(value);
 			int result = 0;
-			return int.TryParse(value.ToString(), out result) ? result : -1;
+			return int.TryParse(value, out result) ? result : -1;
 		}
 		internal static long ToInt64(object value)
 		{
@@ -94,7 +94,7 @@ namespace EditMyBlocks
 			value = HexToDec(value);
 			byte result = 0;
 			// Unlike the other integer parsers, a failure here gives 0, not -1.
-			return byte.TryParse(value.ToString(), out result) ? result : (byte)0;
+			return byte.TryParse(value, out result) ? result : (byte)0;
 		}
 
 		/// <summary>
@@ -156,14 +156,14 @@ namespace EditMyBlocks
 			// as the decimal separator whatever the current culture.
 			value = value.Replace(',', '.');
 			float result = 0;
-			return float.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
+			return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
 		}
 
 		internal static double ToDouble(string value)
 		{
 			value = value.Replace(',', '.');
 			double result = 0;
-			return double.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
+			return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0;
 		}
 
 		/// <summary>
@@ -256,7 +256,7 @@ namespace EditMyBlocks
 		{
 			var value = valueobj is null ? "False" : valueobj.ToString();
 			bool result = false;
-			return bool.TryParse(value.ToString(), out result) ? result : false;
+			return bool.TryParse(value, out result) ? result : false;
 		}
 
 		internal static DateTime ToDateTime(object value)
@@ -284,7 +284,7 @@ namespace EditMyBlocks
 			if (value.ToLower() == "false") value = "0";
 			if (value.ToLower() == "true") value = "1";
 			short result = 0;
-			return short.TryParse(value.ToString(), out result) ? result : (short)-1;
+			return short.TryParse(value, out result) ? result : (short)-1;
 		}
 
 		/// <summary>
@@ -618,7 +618,7 @@ namespace EditMyBlocks
 			if (value.ToLower() == "true") value = "1";
 			value = HexToDec(value);
 			Int64 result = 0;
-			return Int64.TryParse(value.ToString(), out result) ? result : -1;
+			return Int64.TryParse(value, out result) ? result : -1;
 		}
 
 		internal static string ToAnsi(string fileName)
@@ -734,7 +734,7 @@ namespace EditMyBlocks
 					CloseWindow(listprocess[i].MainWindowHandle);
 				}
 				Thread.Sleep(200);
-			};
+			}
 		}
 
 		internal static bool ExistsProgram(string filename)
@@ -800,7 +800,7 @@ namespace EditMyBlocks
 					// load failure gives null.
 					var filename = Path.Combine(MainHelpers.Paths.PathDesigner, data);
 					if (!File.Exists(filename)) return null;
-					else return Image.FromFile(filename); ;
+					else return Image.FromFile(filename);
 				}
 			}
 			catch

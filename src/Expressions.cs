@@ -150,15 +150,12 @@ namespace EditMyBlocks
 
 		public static T GetItem<T>(this GridItem item)
 		{
-			T result = default(T);
-
 			// Checks the item itself first, then its ancestors, and returns the nearest match.
 			// GetParentItem skips the item itself.
 			for (GridItem i = item; i != null; i = i.Parent)
 				if (i.Value is T ret)
 				{
-					result = ret;
-					return result;
+					return ret;
 				}
 
 			//  Default.
