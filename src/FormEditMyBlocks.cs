@@ -392,10 +392,10 @@ namespace EditMyBlocks
 				if (e.ChangedItem.PropertyDescriptor.Name == "Name")
 				{
 					// Receives the old name as text so the block can carry the rename through. A
-					// non-null result is a message listing names that are not allowed.
-					string NotAllowedNames = CurrentToolbox.RenameProperty(Property, string.Format("{0}", e.OldValue));
-					if (NotAllowedNames != null)
-						ClassSystem.MessageWarning(this, NotAllowedNames);
+					// non-null result says why the new name is not allowed.
+					string NameError = CurrentToolbox.RenameProperty(Property, string.Format("{0}", e.OldValue));
+					if (NameError != null)
+						ClassSystem.MessageWarning(this, NameError);
 
 					int Pos = propertyProperties.GetVScrollPos();
 					propertyProperties.Refresh();
@@ -449,11 +449,11 @@ namespace EditMyBlocks
 			if (CurrentCategory == null) return;
 
 			if (!Clipboard.ContainsText()) return;
-			string Text = Clipboard.GetText();
+			string ClipboardText = Clipboard.GetText();
 			// Style names in the pasted text are rewritten before deserializing.
-			Text = RepairPathStyleRobotBlock(Text);
+			ClipboardText = RepairPathStyleRobotBlock(ClipboardText);
 
-			ClassToolbox Toolbox = ClassToolbox.Deserialize(Text);
+			ClassToolbox Toolbox = ClassToolbox.Deserialize(ClipboardText);
 			if (Toolbox == null)
 			{
 				ClassSystem.MessageError(this, Properties.Resources.ClipboardInvalidData);
@@ -548,10 +548,10 @@ namespace EditMyBlocks
 			}
 
 			// A non-null result is shown as a warning, and the grid is left as is.
-			string NotAllowedNames = CurrentToolbox.AddPastedProperty(Property);
-			if (NotAllowedNames != null)
+			string NameError = CurrentToolbox.AddPastedProperty(Property);
+			if (NameError != null)
 			{
-				ClassSystem.MessageWarning(this, NotAllowedNames);
+				ClassSystem.MessageWarning(this, NameError);
 				return;
 			}
 
@@ -653,11 +653,11 @@ namespace EditMyBlocks
 				try
 				{
 					ListView list = sender as ListView;
-					string Text = list.SelectedItems[0].Text ?? "";
+					string ItemText = list.SelectedItems[0].Text ?? "";
 
 					// Example: "$speed" becomes "$script:speed".
-					Text = Text.TrimStart('$');
-					editCode.InsertText("$script:" + Text);
+					ItemText = ItemText.TrimStart('$');
+					editCode.InsertText("$script:" + ItemText);
 
 					// Closes the drop-down that hosts the list. Errors such as an empty selection
 					// are swallowed.
