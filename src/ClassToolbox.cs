@@ -257,29 +257,14 @@ namespace EditMyBlocks
 
         internal void AddProperty()
         {
-            if(ToolboxItemSettings.ToolboxItemSettingsProperties == null)
-                ToolboxItemSettings.ToolboxItemSettingsProperties = new XAML.ToolboxItemSettingsProperties();
-
-
-            if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection == null)
-                ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection = new XAML.PropertiesCollection();
-
-
-            if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property == null)
-                ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property = new List<XAML.Property>();
-
-            // The cache is built before the new property joins the list, so it keeps the others.
-            GetProperties();
-
             XAML.Property propsett = new XAML.Property(); // создаём свойство
-            ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(propsett); // добавляем в коллекцию
 
             ClassProperty nprop = new ClassProperty
             {
                 Property = propsett
             };
             nprop.Initialize();
-            Properties.Add(nprop);
+            AddProperty(nprop); // добавляем в коллекцию
         }
 
         /// <summary>
@@ -303,6 +288,7 @@ namespace EditMyBlocks
             if(ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property == null)
                 ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property = new List<XAML.Property>();
 
+            // The cache is built before the new property joins the list, so it keeps the others.
             GetProperties();
             ToolboxItemSettings.ToolboxItemSettingsProperties.PropertiesCollection.Property.Add(property.Property);
             Properties.Add(property);
