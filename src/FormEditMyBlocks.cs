@@ -266,7 +266,8 @@ namespace EditMyBlocks
 			ClassToolbox Toolbox = listToolbox.SelectedItem as ClassToolbox;
 			if (Toolbox == null) return;
 
-			Toolbox.CodeZone = editCode.Text;
+			// A RobotBlock block's code is not in the editor (FillData leaves it empty and disabled).
+			if (table_blockdata.Enabled) Toolbox.CodeZone = editCode.Text;
 			// The selected block's version goes up by one on every save.
 			Toolbox.Attributes.Version++;
 			// Clearing SelectedObject before reassigning it forces the grid to rebuild, so the new

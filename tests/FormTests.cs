@@ -48,13 +48,14 @@ namespace EditMyBlocks.Tests
         }
 
         /// <summary>
-        /// A library file with two new blocks, the second named as a robot block.
+        /// A library file with two new blocks, the second named as a robot block with a script.
         /// </summary>
         private ClassMain StartWithLibrary()
         {
             ClassData data = new ClassData();
             ClassCategory category = LibraryTests.NewLibrary(data, 2);
             category.GetToolbox().Last().ToolboxItemSettings.InternalName = "RobotBlock_Start";
+            category.GetToolbox().Last().CodeZone = "Move-Robot";
             ClassToolbox first = category.GetToolbox().First();
             first.AddProperty();
             first.Properties[0].Name = "Speed";
@@ -111,6 +112,12 @@ namespace EditMyBlocks.Tests
                 ClassToolbox block = saved.GetCategory().GetToolbox().First();
                 Assert.Contains("Write-Host 1", block.CodeZone);
                 Assert.Equal("2", block.ToolboxItemSettings.Version);
+
+                // A selected robot block keeps the script the editor does not show.
+                Field<ListBox>(form, "listToolbox").SelectedIndex = 1;
+                Click(form, "maintool_save_Click");
+                saved.LoadFile(main.FileMyBlocks);
+                Assert.Contains("Move-Robot", saved.GetCategory().GetToolbox().Last().CodeZone);
             }
             finally
             {
